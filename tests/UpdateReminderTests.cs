@@ -88,56 +88,53 @@ public class UpdateReminderTests
         }
     }
 
+    // Clicks download on a shown window while PATH is the given one.
+    static UpdateReminder ClickDownload(string path)
+    {
+        var saved = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", path);
+        try
+        {
+            var form = Shown();
+            Raise(Field<PictureBox>(form, "BtnDownloadUpdate"), "OnClick");
+            return form;
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", saved);
+        }
+    }
+
     [Fact]
     public void Download_AsksExplorerForThePageAndHidesBothButtons()
     {
         var log = Path.GetTempFileName();
-        var path = Environment.GetEnvironmentVariable("PATH");
-        Environment.SetEnvironmentVariable("PATH", Stubs + ":" + path);
         Environment.SetEnvironmentVariable("EXPLORER_LOG", log);
-        try
-        {
-            using var form = Shown();
-            Raise(Field<PictureBox>(form, "BtnDownloadUpdate"), "OnClick");
+        using var form = ClickDownload(Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
 
-            for (var waited = 0; waited < 100 && new FileInfo(log).Length == 0; waited++)
-                Thread.Sleep(100);
-            Assert.Equal(DownloadPage, File.ReadAllText(log).Trim());
-            Assert.False(Field<PictureBox>(form, "BtnDownloadUpdate").Visible);
-            Assert.False(Field<PictureBox>(form, "btnSkipUpdate").Visible);
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("PATH", path);
-        }
+        for (var waited = 0; waited < 100 && new FileInfo(log).Length == 0; waited++)
+            Thread.Sleep(100);
+        Assert.Equal(DownloadPage, File.ReadAllText(log).Trim());
+        Assert.False(Field<PictureBox>(form, "BtnDownloadUpdate").Visible);
+        Assert.False(Field<PictureBox>(form, "btnSkipUpdate").Visible);
     }
 
     [Fact]
     public void Download_WithoutExplorerShowsTheAddressAndKeepsTheButtons()
     {
-        var path = Environment.GetEnvironmentVariable("PATH");
-        Environment.SetEnvironmentVariable("PATH", Home);
         Form messageBox = null;
         using var closer = new System.Windows.Forms.Timer { Interval = 200 };
-        try
+        closer.Tick += (s, e) =>
         {
-            using var form = Shown();
-            closer.Tick += (s, e) =>
-            {
-                messageBox = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open != form);
-                messageBox?.Close();
-            };
-            closer.Start();
-            Raise(Field<PictureBox>(form, "BtnDownloadUpdate"), "OnClick");
+            messageBox = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open is not UpdateReminder);
+            messageBox?.Close();
+        };
+        closer.Start();
+        using var form = ClickDownload(Home);
 
-            Assert.NotNull(messageBox);
-            Assert.True(Field<PictureBox>(form, "BtnDownloadUpdate").Visible);
-            Assert.True(Field<PictureBox>(form, "btnSkipUpdate").Visible);
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("PATH", path);
-        }
+        Assert.NotNull(messageBox);
+        Assert.True(Field<PictureBox>(form, "BtnDownloadUpdate").Visible);
+        Assert.True(Field<PictureBox>(form, "btnSkipUpdate").Visible);
     }
 
     [Fact]
