@@ -71,8 +71,8 @@ namespace LanneVio
         {
             mainLogo.Image = Image.FromFile("Resources/updatecheckerlogo.png");
             icon.Image = Image.FromFile("Resources/updatelogo.gif");
-            BtnDownloadUpdate.Image = Image.FromFile("Resources/updatwdownload.png");
-            btnSkipUpdate.Image = Image.FromFile("Resources/updateskip.png");
+            BtnDownloadUpdate.Image = btnDownloadNormal;
+            btnSkipUpdate.Image = btnSkipNormal;
             if (File.Exists(ThemeFile))
             {
                 // The whole file is taken as the theme name, not parsed as JSON. Trim lets a
