@@ -155,7 +155,7 @@ namespace LanneVio
             Name = "UpdateReminder";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "MelbeVio | Update Available!";
-            Load += Form1_Load;
+            Load += UpdateReminder_Load;
             panel1.ResumeLayout(false);
             panel1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)mainLogo).EndInit();

@@ -67,7 +67,7 @@ namespace LanneVio
             btnSkipUpdate.MouseLeave += (s, e) => btnSkipUpdate.Image = btnSkipNormal;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void UpdateReminder_Load(object sender, EventArgs e)
         {
             mainLogo.Image = Image.FromFile("Resources/updatecheckerlogo.png");
             icon.Image = Image.FromFile("Resources/updatelogo.gif");
